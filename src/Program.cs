@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Net;
+
+namespace arellosurvey
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            int min = 1520000000;
+            int misses = 0;
+            while (min > 0)
+            {
+                min -= 1000;
+                var url = "https://www.arello.com/consumer/search-detail.cfm?id=" + min;
+                var req = (HttpWebRequest)WebRequest.Create(url);
+                req.Referer = "https://www.arello.com";
+                var res = (HttpWebResponse)req.GetResponse();
+                var stream = res.GetResponseStream();
+                var reader = new StreamReader(stream);
+                var c = new char[256];
+                var r = reader.Read(c, 0, 256);
+                string allText = "";
+                while (r > 0)
+                {
+                    var out1 = new string(c, 0, r);
+                    allText += out1;
+                    r = reader.Read(c, 0, 256);
+                }
+                if (allText.Contains("Contact Information"))
+                {
+                    Console.WriteLine(min);
+                    File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "ag_" + min + ".htm", allText);
+                }
+                else
+                {
+                    Console.WriteLine("err: " + min);
+                    if (misses != -1)
+                    {
+                        misses++;
+                    }
+                }
+                reader.Close();
+                stream.Close();
+                res.Close();
+            }
+        }
+    }
+}
