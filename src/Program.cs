@@ -8,14 +8,15 @@ namespace arellosurvey
     {
         static void Main(string[] args)
         {
+            var site = args.Length > 0 ? args[0] : "https://www.arello.com";
             int min = 1520000000;
             int misses = 0;
             while (min > 0)
             {
                 min -= 1000;
-                var url = "https://www.arello.com/consumer/search-detail.cfm?id=" + min;
+                var url = site + "/consumer/search-detail.cfm?id=" + min;
                 var req = (HttpWebRequest)WebRequest.Create(url);
-                req.Referer = "https://www.arello.com";
+                req.Referer = site;
                 var res = (HttpWebResponse)req.GetResponse();
                 var stream = res.GetResponseStream();
                 var reader = new StreamReader(stream);
