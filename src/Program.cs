@@ -17,7 +17,16 @@ namespace arellosurvey
                 var url = site + "/consumer/search-detail.cfm?id=" + min;
                 var req = (HttpWebRequest)WebRequest.Create(url);
                 req.Referer = site;
-                var res = (HttpWebResponse)req.GetResponse();
+                HttpWebResponse res;
+                try
+                {
+                    res = (HttpWebResponse)req.GetResponse();
+                }
+                catch (WebException)
+                {
+                    Console.WriteLine("err: " + min);
+                    continue;
+                }
                 var stream = res.GetResponseStream();
                 var reader = new StreamReader(stream);
                 var c = new char[256];
