@@ -17,10 +17,10 @@ namespace arellosurvey
                 var url = site + "/consumer/search-detail.cfm?id=" + min;
                 var req = (HttpWebRequest)WebRequest.Create(url);
                 req.Referer = site;
-                HttpWebResponse res;
+                WebResponse res;
                 try
                 {
-                    res = (HttpWebResponse)req.GetResponse();
+                    res = req.GetResponse();
                 }
                 catch (WebException)
                 {
