@@ -34,8 +34,8 @@ namespace arellosurvey
                 string allText = "";
                 while (r > 0)
                 {
-                    var out1 = new string(c, 0, r);
-                    allText += out1;
+                    var chunk = new string(c, 0, r);
+                    allText += chunk;
                     r = reader.Read(c, 0, 256);
                 }
                 if (allText.Contains("Contact Information"))
