@@ -9,12 +9,12 @@ namespace arellosurvey
         static void Main(string[] args)
         {
             var site = args.Length > 0 ? args[0] : "https://www.arello.com";
-            int min = 1520000000;
+            int id = 1520000000;
             int misses = 0;
-            while (min > 0)
+            while (id > 0)
             {
-                min -= 1000;
-                var url = site + "/consumer/search-detail.cfm?id=" + min;
+                id -= 1000;
+                var url = site + "/consumer/search-detail.cfm?id=" + id;
                 var req = (HttpWebRequest)WebRequest.Create(url);
                 req.Referer = site;
                 WebResponse res;
@@ -24,7 +24,7 @@ namespace arellosurvey
                 }
                 catch (WebException)
                 {
-                    Console.WriteLine("err: " + min);
+                    Console.WriteLine("err: " + id);
                     continue;
                 }
                 var stream = res.GetResponseStream();
@@ -40,12 +40,12 @@ namespace arellosurvey
                 }
                 if (allText.Contains("Contact Information"))
                 {
-                    Console.WriteLine(min);
-                    File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "ag_" + min + ".htm", allText);
+                    Console.WriteLine(id);
+                    File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "ag_" + id + ".htm", allText);
                 }
                 else
                 {
-                    Console.WriteLine("err: " + min);
+                    Console.WriteLine("err: " + id);
                     if (misses != -1)
                     {
                         misses++;
